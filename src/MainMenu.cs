@@ -30,7 +30,7 @@ using UnityEngine.UI;
 
     bool btnpressed;
     bool mainmenu;
-    bool optons;
+    bool optionsmenu;
 
     // Use this for initialization
     void Start()
@@ -39,7 +39,7 @@ using UnityEngine.UI;
         if (ismainmenu)
             mainmenu = true;
         else
-            optons = true;
+            optionsmenu = true;
     }
 
 
@@ -93,16 +93,16 @@ using UnityEngine.UI;
             }
 
             if (GUI.Button(new Rect((Screen.width - 500) / 2, (Screen.height + 20) / 2, 500, 100), options, Buttonz))
-                optons = true;
+                optionsmenu = true;
 
             if (GUI.Button(new Rect((Screen.width - 500) / 2, (Screen.height + 190) / 2, 500, 100), exit, Buttonz))
                 Application.Quit();
           
         }
 
-        if (optons)
+        if (optionsmenu)
         {
-            // Runs every frame while optons is set, so the main menu stays hidden until Back sets
+            // Runs every frame while optionsmenu is set, so the main menu stays hidden until Back sets
             // mainmenu again. Pressing Options shows this panel in that same frame, because this
             // check comes after the main menu block.
             mainmenu = false;
@@ -115,7 +115,7 @@ using UnityEngine.UI;
 
             if (GUI.Button(new Rect((Screen.width - 200) / 2, Screen.height-51 , 200, 50), back, Buttonz))
             {
-                optons = false;
+                optionsmenu = false;
                 mainmenu = true;
             }
 
@@ -125,7 +125,7 @@ using UnityEngine.UI;
         {
             // This is cleared on every frame the audio panel is open, which keeps the options
             // buttons from drawing beneath it. It is reset when Back is pressed.
-            optons = false;
+            optionsmenu = false;
 
             GUI.Label(new Rect(((Screen.width - 300) / 2), (Screen.height - 200) / 2, 300, 100), volume, Textz);
             GUI.skin = Slider;
@@ -133,7 +133,7 @@ using UnityEngine.UI;
             if (GUI.Button(new Rect((Screen.width - 200) / 2, Screen.height - 51, 200, 50), back, Buttonz))
             {
                 Audiob = false;
-                optons = true;
+                optionsmenu = true;
             }
 
 
@@ -145,7 +145,7 @@ using UnityEngine.UI;
 
             // This is cleared on every frame, like the audio panel does, so that only the quality
             // list and Back are drawn.
-            optons = false;
+            optionsmenu = false;
 
             GUI.Label(new Rect(((Screen.width - 300) / 2), (Screen.height - 400) / 2, 300, 100), quality, Textz);
 
@@ -185,7 +185,7 @@ using UnityEngine.UI;
             
             if (GUI.Button(new Rect((Screen.width - 200) / 2, Screen.height - 51, 200, 50), back, Buttonz)) {
                 Videob = false;
-                optons = true;
+                optionsmenu = true;
             }
         }
     }
